@@ -35,6 +35,7 @@ public class Timer : UnityEngine.MonoBehaviour {
 
     public virtual void Update() {
         this.timegui.text = "Timer: " + this.timer;
+        this.Canvas();
         if (Reset.reset == true) {
             this.timer = this.time;
             Reset.reset = false;
