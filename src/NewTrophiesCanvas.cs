@@ -19,8 +19,7 @@ public class NewTrophiesCanvas : UnityEngine.MonoBehaviour {
     /// Hides the trophy canvas once. After infoOpen turns false, further calls do nothing.
     /// </summary>
     public virtual void InfoPanel() {
-        bool i = true;
-        if (this.infoOpen == i) {
+        if (this.infoOpen) {
             this.infoOpen = false;
             this.viewTrophies.enabled = false;
         }
