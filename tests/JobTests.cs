@@ -1,5 +1,5 @@
-// One test a job of ../shared/JOBS.md, through the scenes as the start builds them, then the rules the
-// jobs rest on. All in one class, so that xunit runs them one at a time: the behaviours share static state.
+// One test for each thing the game does, through the scenes as the start builds them, then the rules
+// those rest on. All in one class, so that xunit runs them one at a time: the behaviours share static state.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
